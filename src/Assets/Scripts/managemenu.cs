@@ -1,0 +1,31 @@
+using UnityEngine;
+
+[System.Serializable]
+public class managemenu : MonoBehaviour
+{
+   	public GameObject menu;
+	public bool menuison;
+
+    void Start()
+	 {
+	   menu.SetActive(false);
+	   menuison=false;
+	  }
+
+	// Update is called once per frame
+	  void Update()
+	  {
+	     var keycodeison=true;
+		
+		  if (Input.GetKey(KeyCode.LeftControl) && Input.GetKey(KeyCode.Q) && !menuison)
+	   		 menu.SetActive(true);
+	 
+	      if (menuison==keycodeison)
+	   		 {menu.SetActive(false);
+			 menuison=false;}
+		}
+		
+    void Main () {
+       menu = GameObject.FindGameObjectWithTag("menu");
+	}
+}

@@ -1,0 +1,10 @@
+using UnityEngine;
+
+[System.Serializable]
+public class quitgame : MonoBehaviour
+{
+
+	 void OnMouseDown(){
+		 Application.Quit();
+	 }
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+[System.Serializable]
+public class r3_disable_viewercam : MonoBehaviour
+{
+}

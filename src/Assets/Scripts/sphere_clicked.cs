@@ -1,0 +1,6 @@
+using UnityEngine;
+
+[System.Serializable]
+public class sphere_clicked : MonoBehaviour
+{
+}
