@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.SceneManagement;
 using Xunit;
 
 // jobs 1-4: move between scenes, quit, the in-room menu, an object kept across scenes
@@ -11,24 +10,12 @@ public class ScenesTests : Host
 	public void SceneButtonsLoadTheirSceneAndARoomButtonNothingInItsOwnRoom ()
 	{
 		Museum.Open (0);
-		Do ("button room2");
-		Assert.Equal (2, Scene ());
-		Menu ("room2");
-		Assert.Equal (2, Scene ());
-		Menu ("next");
-		Assert.Equal (3, Scene ());
-		Menu ("room1");
-		Assert.Equal (1, Scene ());
-		Menu ("room3");
-		Assert.Equal (3, Scene ());
-		Menu ("room2");
-		Assert.Equal (2, Scene ());
-		Menu ("previous");
-		Assert.Equal (1, Scene ());
-		Menu ("mainmenu");
-		Assert.Equal ("MainMenu", SceneManager.GetActiveScene ().name);
-		Do ("button room3");
-		Assert.Equal (3, Scene ());
+		var moves = new[] { ("room1", 1), ("room1", 1), ("room2", 2), ("room2", 2), ("room3", 3), ("room3", 3), ("room1", 1), ("room3", 3),
+			("room2", 2), ("room1", 1), ("next", 2), ("previous", 1), ("mainmenu", 0), ("room2", 2), ("mainmenu", 0), ("room3", 3) };
+		foreach (var (button, scene) in moves) {
+			Menu (button);
+			Assert.Equal (scene, Scene ());
+		}
 	}
 
 	[Fact]

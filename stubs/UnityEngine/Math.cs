@@ -25,8 +25,6 @@ namespace UnityEngine
 
 	public struct Vector2
 	{
-		public float x, y;
-
 		public static Vector2 zero { get { return new Vector2 (); } }
 	}
 
