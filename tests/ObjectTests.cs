@@ -12,6 +12,7 @@ public class ObjectTests : Host
 		InRoom (Find ("metallic_2").AddComponent<Rotate_object_room3> ());
 		Transform container = Find ("object_container").transform;
 		fps_char_rotation look = Find ("Player").GetComponent<fps_char_rotation> ();
+		Museum.Solid ("label", 0.2f, 0.85f, -49, 0.05f);
 		Engine.Frame ();
 		Do ("click statue", "mouse 10 10", "axis Mouse X -1", "down 0", "up 0");
 		Assert.Equal (Quaternion.identity, container.rotation);
@@ -19,7 +20,13 @@ public class ObjectTests : Host
 		Do ("mouse 400 300", "down 0", "wait 5", "up 0");
 		Assert.Equal (4.8f, container.rotation.eulerAngles.y, 2);
 		Assert.False (look.enabled);
+		Point ("label");
+		Do ("down 0", "wait 5", "up 0");
+		Assert.Equal (4.8f, container.rotation.eulerAngles.y, 2);
 		Do ("axis Mouse X 0", "click statue_return", "click metallic_2", "mouse 400 300", "axis Mouse X 1", "down 0", "wait 5", "up 0");
+		Assert.Equal (360 - 4.8f, container.rotation.eulerAngles.y, 2);
+		Point ("label");
+		Do ("down 0", "wait 5", "up 0");
 		Assert.Equal (360 - 4.8f, container.rotation.eulerAngles.y, 2);
 	}
 
@@ -36,7 +43,13 @@ public class ObjectTests : Host
 		Assert.Equal (new Vector3 (0, 1, -48), container.position);
 		Do ("mouse 400 300", "down 2", "mouse 500 250", "up 2", "mouse 400 300");
 		Assert.Equal (viewercam.ScreenToWorldPoint (new Vector3 (500, 250, 2)), container.position);
+		Point ("statue_view_metadata");
+		Do ("down 2", "mouse 300 300", "up 2");
+		Assert.Equal (viewercam.ScreenToWorldPoint (new Vector3 (500, 250, 2)), container.position);
 		Do ("click statue_return", "click metallic_2", "mouse 400 300", "down 2", "mouse 300 300", "up 2");
+		Assert.Equal (viewercam.ScreenToWorldPoint (new Vector3 (300, 300, 2)), container.position);
+		Point ("metallic_2_view_metadata");
+		Do ("down 2", "mouse 500 250", "up 2");
 		Assert.Equal (viewercam.ScreenToWorldPoint (new Vector3 (300, 300, 2)), container.position);
 	}
 

@@ -78,8 +78,7 @@ public class Drag_object_room3 : MonoBehaviour
 
 			Ray ray = viewercam.ScreenPointToRay (Input.mousePosition);
 			if (Physics.Raycast (ray, out hit)) {
-				if (hit.transform.name == this.name)
-					hitme = true;
+				hitme = hit.transform.name == this.name;
 
 			} else {
 				hitme = false;
@@ -686,8 +685,7 @@ public class Rotate_object_room3 : MonoBehaviour
 			
 			Ray ray = viewercam.ScreenPointToRay (Input.mousePosition);
 			if (Physics.Raycast (ray, out hit)) {
-				if (hit.transform.name == this.name)
-					hitsth = true;
+				hitsth = hit.transform.name == this.name;
 			} else {
 				hitsth = false;
 			}

@@ -21,8 +21,7 @@ public class drag_object : MonoBehaviour
 		
           	if (Physics.Raycast(ray,out hit))
 		 	{
-				if(hit.transform.name==name)
-					hitme=true;
+				hitme=hit.transform.name==name;
 		 	}
 		         else
 				hitme=false;

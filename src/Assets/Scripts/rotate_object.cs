@@ -23,8 +23,7 @@ public class rotate_object : MonoBehaviour
 		
           	if (Physics.Raycast(ray,out hit))
 		 	{
-				if(hit.transform.name==name)
-					hitsth=true;
+				hitsth=hit.transform.name==name;
 		 	}
 		        else
 				hitsth=false;
