@@ -78,7 +78,10 @@ public class Drag_object_room3 : MonoBehaviour
 
 			Ray ray = viewercam.ScreenPointToRay (Input.mousePosition);
 			if (Physics.Raycast (ray, out hit)) {
-				hitme = hit.transform.name == this.name;
+				if (hit.transform.name == this.name)
+					hitme = true;
+				else
+					hitme = false;
 
 			} else {
 				hitme = false;
@@ -685,7 +688,10 @@ public class Rotate_object_room3 : MonoBehaviour
 			
 			Ray ray = viewercam.ScreenPointToRay (Input.mousePosition);
 			if (Physics.Raycast (ray, out hit)) {
-				hitsth = hit.transform.name == this.name;
+				if (hit.transform.name == this.name)
+					hitsth = true;
+				else
+					hitsth = false;
 			} else {
 				hitsth = false;
 			}

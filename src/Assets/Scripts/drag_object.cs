@@ -21,7 +21,10 @@ public class drag_object : MonoBehaviour
 		
           	if (Physics.Raycast(ray,out hit))
 		 	{
-				hitme=hit.transform.name==name;
+				if(hit.transform.name==name)
+					hitme=true;
+				else
+					hitme=false;
 		 	}
 		         else
 				hitme=false;

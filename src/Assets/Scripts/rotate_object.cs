@@ -23,7 +23,10 @@ public class rotate_object : MonoBehaviour
 		
           	if (Physics.Raycast(ray,out hit))
 		 	{
-				hitsth=hit.transform.name==name;
+				if(hit.transform.name==name)
+					hitsth=true;
+				else
+					hitsth=false;
 		 	}
 		        else
 				hitsth=false;
