@@ -4,7 +4,7 @@ using UnityEngine;
 [Serializable]
 public class step_clicked : MonoBehaviour
 {
-	public virtual void StartLerping()
+	public void StartLerping()
 	{
         isLerping = true;
         timeStartedLerping = Time.time;
@@ -16,13 +16,13 @@ public class step_clicked : MonoBehaviour
         isclicked = false;
     }
 
-	public virtual void Update()
+	public void Update()
 	{
         if (Input.GetMouseButtonDown(0))
         {
             RaycastHit pressHit = default(RaycastHit);
             Ray pressRay = maincam.ScreenPointToRay(Input.mousePosition);
-            if (Physics.Raycast(pressRay, out pressHit) && pressHit.transform.name == base.name)
+            if (Physics.Raycast(pressRay, out pressHit) && pressHit.transform.name == name)
             {
                 isclicked = true;
             }
@@ -31,34 +31,33 @@ public class step_clicked : MonoBehaviour
         {
             RaycastHit releaseHit = default(RaycastHit);
             Ray releaseRay = maincam.ScreenPointToRay(Input.mousePosition);
-            if (Physics.Raycast(releaseRay, out releaseHit) && releaseHit.transform.name == base.name && isclicked == true)
+            if (Physics.Raycast(releaseRay, out releaseHit) && releaseHit.transform.name == name && isclicked == true)
             {
                 StartLerping();
             }
         }
     }
 
-	public virtual void FixedUpdate()
+	public void FixedUpdate()
 	{
         if (isLerping)
         {
             float elapsed = Time.time - timeStartedLerping;
             float fraction = elapsed / timeTakenDuringLerp;
             playerobject.transform.position = Vector3.Lerp(startPosition, endPosition, fraction);
-            bool finished = !(fraction < 1f);
-            if (finished)
+            if (fraction >= 1f)
             {
                 isLerping = false;
             }
         }
     }
 
-	public virtual void Start()
+	public void Start()
 	{
 		isclicked = false;
 	}
 
-	public virtual void Main()
+	public void Main()
 	{
         playerobject = GameObject.FindGameObjectWithTag("Player");
     }

@@ -4,29 +4,27 @@ using UnityEngine;
 [Serializable]
 public class viewer : MonoBehaviour
 {
-	public virtual void Start()
+	public void Start()
 	{
 	}
 
-	public virtual void Update()
+	public void Update()
 	{
-		bool turnedOn = this.viewerisOn == true;
-		if (turnedOn)
+		if (viewerisOn)
 		{
-			base.transform.parent = this.object_container.transform;
-			base.transform.position = this.object_container.transform.position;
-			base.transform.rotation = this.object_container.transform.rotation;
+			transform.parent = object_container.transform;
+			transform.position = object_container.transform.position;
+			transform.rotation = object_container.transform.rotation;
 		}
-		bool turnedOff = !this.viewerisOn;
-		if (turnedOff)
+		if (!viewerisOn)
 		{
-			base.transform.parent = null;
-			base.transform.position = this.origin.transform.position;
-			base.transform.rotation = this.origin.transform.rotation;
+			transform.parent = null;
+			transform.position = origin.transform.position;
+			transform.rotation = origin.transform.rotation;
 		}
 	}
 
-	public virtual void Main()
+	public void Main()
 	{
     }
 
