@@ -102,8 +102,7 @@ public class Drag_object_room3 : MonoBehaviour
 	{
 
 		if (isdraging == true && hitme == true) {
-			Vector3 mypos = new Vector3 (0, 0, 0);
-			mypos = new Vector3 (Input.mousePosition.x, Input.mousePosition.y, 2);
+			Vector3 mypos = new Vector3 (Input.mousePosition.x, Input.mousePosition.y, 2);
 			myparentPos = viewercam.ScreenToWorldPoint (mypos);
 			object_container.transform.position = myparentPos;
 		}
@@ -197,13 +196,13 @@ public class Manage_doors : MonoBehaviour
 
 	public Manage_doors ()
 	{
-		MyBoxColliderMinSize = new Vector3 (0, 0, 0);
+		MyBoxColliderMinSize = Vector3.zero;
 	}
 	
 	// Use this for initialization
 	void Start ()
 	{
-		MyBoxCollider = GetComponent (typeof(BoxCollider)) as BoxCollider;
+		MyBoxCollider = GetComponent<BoxCollider> ();
 		MyBoxColliderOriginalsize = MyBoxCollider.size;
 	}
 	
@@ -215,13 +214,13 @@ public class Manage_doors : MonoBehaviour
 
 		if (activeCamera == maincam) {
 			
-			MyBoxCollider = GetComponent (typeof(BoxCollider)) as BoxCollider;
+			MyBoxCollider = GetComponent<BoxCollider> ();
 			MyBoxCollider.size = MyBoxColliderOriginalsize;
 			MyBoxColliderSize = MyBoxCollider.size;
 		}
 
 		if (activeCamera == viewercam) {
-			MyBoxCollider = GetComponent (typeof(BoxCollider)) as BoxCollider;
+			MyBoxCollider = GetComponent<BoxCollider> ();
 			MyBoxCollider.size = MyBoxColliderMinSize;
 			MyBoxColliderSize = MyBoxCollider.size;
 			Debug.Log ("iam IN viewercam");
@@ -516,8 +515,6 @@ public class Return_room1 : MonoBehaviour
 		targetscript1.returnClicked = true;
 		MyObjectContainer.transform.position = MyObjectContainerOrigin.transform.position;
 		MyObjectContainer.transform.rotation = MyObjectContainerOrigin.transform.rotation;
-		Vector3 position = MyObjectContainer.transform.position;
-		Quaternion rotation = MyObjectContainer.transform.rotation;
                
 		if (MyObjectContainer.transform.position == MyObjectContainerOrigin.transform.position && MyObjectContainer.transform.rotation == MyObjectContainerOrigin.transform.rotation) {
 	
@@ -571,8 +568,6 @@ public class Return_room1_metallic : MonoBehaviour
 		MyObjectContainer.transform.position = MyObjectContainerOrigin.transform.position;
 		MyObjectContainer.transform.rotation = MyObjectContainerOrigin.transform.rotation;
 
-		Vector3 position = MyObjectContainer.transform.position;
-		Quaternion rotation = MyObjectContainer.transform.rotation;
 		
 		if (MyObjectContainer.transform.position == MyObjectContainerOrigin.transform.position && MyObjectContainer.transform.rotation == MyObjectContainerOrigin.transform.rotation) {
 			
@@ -603,8 +598,6 @@ public class Return_room1_simple : MonoBehaviour
 		MyObjectContainer.transform.position = MyObjectContainerOrigin.transform.position;
 		MyObjectContainer.transform.rotation = MyObjectContainerOrigin.transform.rotation;
 
-		Vector3 position = MyObjectContainer.transform.position;
-		Quaternion rotation = MyObjectContainer.transform.rotation;
 
 		if (MyObjectContainer.transform.position == MyObjectContainerOrigin.transform.position && MyObjectContainer.transform.rotation == MyObjectContainerOrigin.transform.rotation) {
 			
@@ -640,8 +633,6 @@ public class Return_room2 : MonoBehaviour
 		MyObjectContainer.transform.position = MyObjectContainerOrigin.transform.position;
 		MyObjectContainer.transform.rotation = MyObjectContainerOrigin.transform.rotation;
 
-		Vector3 position = MyObjectContainer.transform.position;
-		Quaternion rotation = MyObjectContainer.transform.rotation;
 		
 		if (MyObjectContainer.transform.position == MyObjectContainerOrigin.transform.position && MyObjectContainer.transform.rotation == MyObjectContainerOrigin.transform.rotation) {
 			

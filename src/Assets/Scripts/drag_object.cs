@@ -42,8 +42,7 @@ public class drag_object : MonoBehaviour
    {
    if (isdraging==true && hitme==true)
     {
-		Vector3 myMousePos= new Vector3(0,0,0);
-    	myMousePos=new Vector3(Input.mousePosition.x,Input.mousePosition.y,2);
+    	Vector3 myMousePos=new Vector3(Input.mousePosition.x,Input.mousePosition.y,2);
     	myparentPos= viewercam.ScreenToWorldPoint(myMousePos); 
   
   

@@ -15,12 +15,11 @@ public class managemenu : MonoBehaviour
 	// Update is called once per frame
 	  void Update()
 	  {
-	     var keycodeison=true;
 		
 		  if (Input.GetKey(KeyCode.LeftControl) && Input.GetKey(KeyCode.Q) && !menuison)
 	   		 menu.SetActive(true);
 	 
-	      if (menuison==keycodeison)
+	      if (menuison)
 	   		 {menu.SetActive(false);
 			 menuison=false;}
 		}
