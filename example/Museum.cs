@@ -1,4 +1,4 @@
-// The host's part, which Unity plays for the museum: it lays each scene out with the first commit's scripts
+// The host's part, which Unity plays for the museum: it lays each scene out with the museum's scripts
 // wired as a scene wires them, feeds them typed mouse and key input, runs frames on the engine stand-in in
 // stubs/UnityEngine and prints what changed. It adds no behaviour of its own.
 using System;

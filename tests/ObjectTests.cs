@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// jobs 10-16: turn, move and zoom the viewed object, metadata, measurement areas, analysis images, time
+// turn, move and zoom the viewed object, metadata, measurement areas, analysis images, time
 public class ObjectTests : Host
 {
 	[Fact]

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// jobs 1-4: move between scenes, quit, the in-room menu, an object kept across scenes
+// move between scenes, quit, the in-room menu, an object kept across scenes
 public class ScenesTests : Host
 {
 	static void Menu (string button) { Do ("key LeftControl", "key Q", "keyup Q", "keyup LeftControl", "button " + button); }

@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// jobs 5-9: walk, look around, open an object in the viewer and return, room 2 spheres, doors
+// walk, look around, open an object in the viewer and return, room 2 spheres, doors
 public class ViewerTests : Host
 {
 	[Fact]
